@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using SylaVex.Assets;
 using Xunit;
@@ -27,7 +28,7 @@ public class AssetProviderTests
     {
         string[] names = AssetProvider.GetResourceNames();
         Assert.Contains(LogoName, names);
-        names[0] = "changed";
+        Array.Clear(names);
         Assert.Contains(LogoName, AssetProvider.GetResourceNames());
     }
 }
